@@ -1,4 +1,4 @@
-using CommandStorage;
+using static ContextMenuTuner.CommandStorage;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -96,7 +96,6 @@ namespace ContextMenuTuner
             addToSpecificFileTypeToolStripMenuItem.Enabled = false;
             bw.DoWork += new System.ComponentModel.DoWorkEventHandler(bw_DoWork);
             bw.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
-            bw.RunWorkerAsync();
 
             //--
 
@@ -147,6 +146,10 @@ namespace ContextMenuTuner
             DesktopTreeNode.Tag = @"DesktopBackground\Shell";
 
             ReadSettings();
+
+            // Started after ReadSettings: under Mono, closing a registry key on one thread empties
+            // the other thread's handle to the same key, so both must not read file types at once.
+            bw.RunWorkerAsync();
         }
 
         void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -162,6 +165,8 @@ namespace ContextMenuTuner
         // Load TreeView with info.
         private void ReadSettings()
         {
+            // Clearing the tree moves the selection, which overwrites PreviouslySelectedNode.
+            TreeNode previouslySelectedNode = PreviouslySelectedNode;
             trContextMenu.Nodes.Clear();
             // Image indices are handed out in the order icons are added, so each node takes Count
             // - 1 straight after its own Add.
@@ -233,8 +238,9 @@ namespace ContextMenuTuner
             //--
             trContextMenu.ExpandAll();
             // This restores the root chosen before the rebuild; trContextMenu_AfterSelect always
-            // stores a root, never a command node.
-            trContextMenu.SelectedNode = PreviouslySelectedNode;
+            // stores a root, never a command node. A file-type root is made anew, so the root is
+            // found by its Tag.
+            trContextMenu.SelectedNode = trContextMenu.Nodes.Cast<TreeNode>().FirstOrDefault(n => previouslySelectedNode != null && n.Tag.Equals(previouslySelectedNode.Tag));
             ResetOptionsUI();
 
             SetAddRemoveButtonsState();

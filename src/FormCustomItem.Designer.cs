@@ -160,7 +160,6 @@ namespace ContextMenuTuner
             // 
             // btnSave
             // 
-            this.btnSave.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnSave.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.btnSave.Location = new System.Drawing.Point(200, 410);
             this.btnSave.Name = "btnSave";
@@ -318,7 +317,6 @@ namespace ContextMenuTuner
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Create Custom Item";
             this.TranslatorID = "FormCustomItem";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormCustomItem_FormClosing);
             this.grpPath.ResumeLayout(false);
             this.grpPath.PerformLayout();
             this.grpArguments.ResumeLayout(false);

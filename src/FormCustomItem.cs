@@ -23,8 +23,6 @@ namespace ContextMenuTuner
         [DllImport("shell32.dll", CharSet = CharSet.Unicode, EntryPoint = "PickIconDlg")]
         private static extern int PickIconDlg(IntPtr hwndOwner, System.Text.StringBuilder lpstrFile, int nMaxFile, ref int lpdwIconIndex);
 
-        private bool CanClose = true;
-
         public FormCustomItem()
         {
             InitializeComponent();            
@@ -89,7 +87,6 @@ namespace ContextMenuTuner
         {
             if (!File.Exists(txtExecutable.Text))
             {
-                CanClose = false;
                 txtExecutable.SelectAll();
                 txtExecutable.Focus();
                 return;
@@ -97,8 +94,6 @@ namespace ContextMenuTuner
 
             if (txtTitle.Text.Trim().Length == 0)
             {
-                CanClose = false;
-
                 txtTitle.SelectAll();
                 txtTitle.Focus();
                 return;
@@ -128,17 +123,10 @@ namespace ContextMenuTuner
                     _customItem.Position = "";
                     break;
             }
-        }
 
-        private void FormCustomItem_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (!CanClose)
-            {
-                e.Cancel = true;
-            }
-
-            // Reset so a later Cancel or close button still works after a failed save.
-            CanClose = true;
+            // The dialog closes only here, after the checks above; Mono raises FormClosing
+            // before a button's Click handler, so it can't be stopped from FormClosing.
+            DialogResult = DialogResult.OK;
         }
 
         private void txtExecutable_TextChanged(object sender, EventArgs e)
