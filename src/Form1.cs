@@ -240,7 +240,7 @@ namespace ContextMenuTuner
             // This restores the root chosen before the rebuild; trContextMenu_AfterSelect always
             // stores a root, never a command node. A file-type root is made anew, so the root is
             // found by its Tag.
-            trContextMenu.SelectedNode = trContextMenu.Nodes.Cast<TreeNode>().FirstOrDefault(n => previouslySelectedNode != null && n.Tag.Equals(previouslySelectedNode.Tag));
+            trContextMenu.SelectedNode = trContextMenu.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Tag.Equals(previouslySelectedNode?.Tag));
             ResetOptionsUI();
 
             SetAddRemoveButtonsState();
