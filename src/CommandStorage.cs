@@ -91,9 +91,7 @@ namespace ContextMenuTuner
                     // Also covers an Icon value that is present but yields no icon.
                     if (icon == null)
                     {
-                        // The stored fallback path names a different index than the icon actually
-                        // loaded.
-                        iconPath = "%windir%\\system32\\shell32.dll, 1";
+                        iconPath = "%windir%\\system32\\shell32.dll,3";
                         icon = Environment.ExpandEnvironmentVariables("%windir%\\system32\\shell32.dll,3").ExtractIcon(true);
                     }
 
@@ -139,7 +137,7 @@ namespace ContextMenuTuner
             }
             if (icon == null)
             {
-                IconPath = "%windir%\\system32\\shell32.dll, 1";
+                IconPath = "%windir%\\system32\\shell32.dll,3";
                 icon = Environment.ExpandEnvironmentVariables("%windir%\\system32\\shell32.dll,3").ExtractIcon(true);
             }
 

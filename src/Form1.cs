@@ -234,6 +234,7 @@ namespace ContextMenuTuner
                     ReadContextMenu(tr, true);
                 }
             }
+            rk.Close();
 
             //--
             trContextMenu.ExpandAll();
@@ -291,7 +292,7 @@ namespace ContextMenuTuner
                             // given path yields no icon.
                             if (icon == null)
                             {
-                                iconPath = @"%windir%\system32\shell32.dll, 1";
+                                iconPath = @"%windir%\system32\shell32.dll,3";
                                 icon = LoadResources.ExtractIcon(Environment.ExpandEnvironmentVariables(@"%windir%\system32\shell32.dll,3"), true);
                             }
 
@@ -375,6 +376,7 @@ namespace ContextMenuTuner
                     destKey.SetValue(sValueName, rkCommandStore.GetValue(sValueName), vk);
                 }
 
+                destKey.Close();
                 rkCommandStore.Close();
             }
         }
@@ -857,9 +859,9 @@ namespace ContextMenuTuner
                     }
                 }
 
-                frm.Dispose();
                 ReadSettings();
             }
+            frm.Dispose();
         }
 
         private void trContextMenu_DoubleClick(object sender, EventArgs e)
@@ -930,9 +932,9 @@ namespace ContextMenuTuner
             {
                 AppManager.SetSetting("AllCommandsWidth", lvAllCommands.Columns[0].Width.ToString());
 
-                // While the window is maximized, Height and Width report the maximized size, so
-                // the earlier normal bounds are kept.
-                if (this.WindowState != FormWindowState.Maximized)
+                // While the window is maximized or minimized, its bounds are not the normal ones,
+                // so the earlier normal bounds are kept.
+                if (this.WindowState == FormWindowState.Normal)
                 {
                     AppManager.SetSetting("WindowMaximized", "0");
                     AppManager.SetSetting("WindowSizeH", this.Height.ToString());
@@ -940,7 +942,7 @@ namespace ContextMenuTuner
                     AppManager.SetSetting("WindowSizeT", this.Top.ToString());
                     AppManager.SetSetting("WindowSizeL", this.Left.ToString());
                 }
-                else
+                else if (this.WindowState == FormWindowState.Maximized)
                     AppManager.SetSetting("WindowMaximized", "1");
             }
             catch { }

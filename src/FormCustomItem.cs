@@ -47,16 +47,17 @@ namespace ContextMenuTuner
             if (dr == DialogResult.OK)
             {
                 txtExecutable.Text = od.FileName;
-                pbIcon.Image = LoadResources.ExtractIcon(od.FileName, false).ToBitmap();
+                Image oldImage = pbIcon.Image;
+                using (Icon icon = LoadResources.ExtractIcon(od.FileName, false))
+                    pbIcon.Image = icon.ToBitmap();
+                oldImage?.Dispose();
                 _customItem.IconPath = od.FileName + ",0";
             }
+            od.Dispose();
         }
 
         private void btnSelectIcon_Click(object sender, EventArgs e)
         {
-            // Clearing first means a cancelled picker leaves the item with no icon, not the old
-            // one.
-            btnClearIcon_Click(null, null);
             String sIconsPath = Environment.GetFolderPath(Environment.SpecialFolder.System);
             sIconsPath = sIconsPath + "\\" + "shell32.dll";
             int iconIndex = 0;
@@ -66,9 +67,13 @@ namespace ContextMenuTuner
             int iResult = PickIconDlg(this.Handle, sbIconName, sbIconName.Capacity, ref iconIndex);
             if (iResult == 1)
             {
+                // The old icon is cleared only once a new one is picked; a cancelled picker keeps
+                // it.
+                btnClearIcon_Click(null, null);
                 // IconPath is "file,index", e.g. "shell32.dll,4" for the fifth icon.
                 sIconsPath = sbIconName.ToString() + "," + iconIndex.ToString();
-                pbIcon.Image = LoadResources.ExtractIcon(sIconsPath, false).ToBitmap();
+                using (Icon icon = LoadResources.ExtractIcon(sIconsPath, false))
+                    pbIcon.Image = icon.ToBitmap();
                 _customItem.IconPath = sIconsPath;
             }
         }
@@ -135,7 +140,10 @@ namespace ContextMenuTuner
             {
                 // Any edit naming an existing file replaces a picked icon with that file's first
                 // icon.
-                pbIcon.Image = LoadResources.ExtractIcon(txtExecutable.Text, false).ToBitmap();
+                Image oldImage = pbIcon.Image;
+                using (Icon icon = LoadResources.ExtractIcon(txtExecutable.Text, false))
+                    pbIcon.Image = icon.ToBitmap();
+                oldImage?.Dispose();
                 _customItem.IconPath = txtExecutable.Text + ",0";
             }
         }

@@ -106,7 +106,7 @@ namespace ContextMenuTuner.Tests
         }
 
         [Fact]
-        public void SelectIconMakesThePickedIconTheItemsIconAndClearIconLeavesNone()
+        public void SelectIconMakesThePickedIconTheItemsIconACancelledPickKeepsTheOldAndClearIconLeavesNone()
         {
             using (ProgramUnderTest p = new ProgramUnderTest())
             {
@@ -124,12 +124,27 @@ namespace ContextMenuTuner.Tests
                     Assert.Null(Member<PictureBox>(d, "pbIcon").Image);
                     Save(d);
                 });
+                p.Click<FormCustomItem>("btnAdd_Click", d =>
+                {
+                    Environment.SetEnvironmentVariable("PICKICONDLG_CANCEL", "1");
+                    try
+                    {
+                        Invoke(Fill(d, "Kept", Executable), "btnSelectIcon_Click");
+                    }
+                    finally
+                    {
+                        Environment.SetEnvironmentVariable("PICKICONDLG_CANCEL", null);
+                    }
+                    Assert.NotNull(Member<PictureBox>(d, "pbIcon").Image);
+                    Save(d);
+                });
 
                 RegistryKey shell = Registry.ClassesRoot.OpenSubKey(@"*\shell");
                 RegistryKey[] items = shell.GetSubKeyNames().Select(shell.OpenSubKey).ToArray();
                 string picked = Environment.GetFolderPath(Environment.SpecialFolder.System) + @"\shell32.dll,0";
                 Assert.Equal(picked, items.Single(k => "Picked".Equals(k.GetValue(""))).GetValue("Icon"));
                 Assert.DoesNotContain("Icon", items.Single(k => "Cleared".Equals(k.GetValue(""))).GetValueNames());
+                Assert.Equal(Executable + ",0", items.Single(k => "Kept".Equals(k.GetValue(""))).GetValue("Icon"));
             }
         }
 
