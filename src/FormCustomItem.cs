@@ -47,10 +47,7 @@ namespace ContextMenuTuner
             if (dr == DialogResult.OK)
             {
                 txtExecutable.Text = od.FileName;
-                Image oldImage = pbIcon.Image;
-                using (Icon icon = LoadResources.ExtractIcon(od.FileName, false))
-                    pbIcon.Image = icon.ToBitmap();
-                oldImage?.Dispose();
+                ShowIcon(od.FileName);
                 _customItem.IconPath = od.FileName + ",0";
             }
             od.Dispose();
@@ -72,10 +69,18 @@ namespace ContextMenuTuner
                 btnClearIcon_Click(null, null);
                 // IconPath is "file,index", e.g. "shell32.dll,4" for the fifth icon.
                 sIconsPath = sbIconName.ToString() + "," + iconIndex.ToString();
-                using (Icon icon = LoadResources.ExtractIcon(sIconsPath, false))
-                    pbIcon.Image = icon.ToBitmap();
+                ShowIcon(sIconsPath);
                 _customItem.IconPath = sIconsPath;
             }
+        }
+
+        // Shows the icon that iconPath names, disposing the icon and the picture it replaces.
+        private void ShowIcon(string iconPath)
+        {
+            Image oldImage = pbIcon.Image;
+            using (Icon icon = LoadResources.ExtractIcon(iconPath, false))
+                pbIcon.Image = icon.ToBitmap();
+            oldImage?.Dispose();
         }
 
         private void btnClearIcon_Click(object sender, EventArgs e)
@@ -140,10 +145,7 @@ namespace ContextMenuTuner
             {
                 // Any edit naming an existing file replaces a picked icon with that file's first
                 // icon.
-                Image oldImage = pbIcon.Image;
-                using (Icon icon = LoadResources.ExtractIcon(txtExecutable.Text, false))
-                    pbIcon.Image = icon.ToBitmap();
-                oldImage?.Dispose();
+                ShowIcon(txtExecutable.Text);
                 _customItem.IconPath = txtExecutable.Text + ",0";
             }
         }
