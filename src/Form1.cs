@@ -67,7 +67,7 @@ namespace ContextMenuTuner
 
             this.Text = Application.ProductName + " " + Application.ProductVersion;
 
-            // The column order must match the object array built in PolulateExtensions: check,
+            // The column order must match the object array built in PopulateExtensions: check,
             // icon, extension, description, file descriptor.
             DataColumn dc;
 
@@ -159,7 +159,7 @@ namespace ContextMenuTuner
 
         void bw_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            PolulateExtensions();
+            PopulateExtensions();
         }
 
         // Load TreeView with info.
@@ -303,7 +303,7 @@ namespace ContextMenuTuner
                             // subkey name. For example, with both values empty, a verb key
                             // "OpenCmd" is shown as "OpenCmd".
                             child.Text = MUIVerb.Length > 0 ? MUIVerb : Title.Length > 0 ? Title : ks;
-                            // The subkey name is kept as the Tag because RetriveOptions,
+                            // The subkey name is kept as the Tag because RetrieveOptions,
                             // SaveOptions and btnRemove_Click build registry paths from it.
                             child.Tag = ks;
 
@@ -383,7 +383,7 @@ namespace ContextMenuTuner
 
         /// <summary>
         /// This writes a user-defined verb. Flags are written as empty strings, because their
-        /// presence alone is the switch read back by RetriveOptions. The command line goes in the
+        /// presence alone is the switch read back by RetrieveOptions. The command line goes in the
         /// Command subkey's default value.
         /// </summary>
         void AddCustomCommand(CustomItem.CustomItemStruct customItem, string ExtensionShellSubkey, bool CreateInHKLM)
@@ -431,7 +431,7 @@ namespace ContextMenuTuner
         }
 
         // Load Options (properties) from registry for selected treenode
-        private void RetriveOptions()
+        private void RetrieveOptions()
         {
             // Item Options
             TreeNode t = trContextMenu.SelectedNode;
@@ -522,7 +522,7 @@ namespace ContextMenuTuner
         // Save options (properties) to registry for selected treenode
         private void SaveOptions()
         {
-            // This skips writes caused by RetriveOptions and ResetOptionsUI setting the controls.
+            // This skips writes caused by RetrieveOptions and ResetOptionsUI setting the controls.
             if (ReadingSettings)
                 return;
 
@@ -614,7 +614,7 @@ namespace ContextMenuTuner
             btnRemove.Enabled = enabled;
         }
 
-        void PolulateExtensions()
+        void PopulateExtensions()
         {
             string[] extensions = Microsoft.Win32.Registry.ClassesRoot.GetSubKeyNames().Where(x => x.StartsWith(".")).ToArray();
             for (int i = 0; i < extensions.Length; i++)
@@ -879,7 +879,7 @@ namespace ContextMenuTuner
         private void trContextMenu_AfterSelect(object sender, TreeViewEventArgs e)
         {
             ResetOptionsUI();
-            RetriveOptions();
+            RetrieveOptions();
 
             SetAddRemoveButtonsState();
 
