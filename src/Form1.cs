@@ -213,9 +213,7 @@ namespace ContextMenuTuner
                 Icon newIcon = null;
                 string desc = "";
                 string fileDesc = "";
-                string ext = "";
-
-                ext = keyNames[i];
+                string ext = keyNames[i];
 
                 // Listed extensions whose ProgID no longer resolves are skipped, but they stay in
                 // the list.
@@ -464,7 +462,7 @@ namespace ContextMenuTuner
             bool isDefExt = !new TreeNode[] { AllFilesTreeNode, FoldersTreeNode, DesktopTreeNode }.Contains(tParent);
 
             var rk = isDefExt
-                ? Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Classes\SystemFileAssociations\" + (string)tParent.Tag + @"\" + (string)trContextMenu.SelectedNode.Tag)
+                ? Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Classes\SystemFileAssociations\" + tParent.Tag + @"\" + trContextMenu.SelectedNode.Tag)
                 : Registry.ClassesRoot.OpenSubKey(tParent.Tag + @"\" + this.trContextMenu.SelectedNode.Tag);
 
             if (rk != null)
@@ -547,7 +545,7 @@ namespace ContextMenuTuner
 
             bool isDefExt = !new TreeNode[] { AllFilesTreeNode, FoldersTreeNode, DesktopTreeNode }.Contains(tParent);
             RegistryKey rk = isDefExt
-                ? Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Classes\SystemFileAssociations\" + (string)tParent.Tag + @"\" + (string)trContextMenu.SelectedNode.Tag)
+                ? Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Classes\SystemFileAssociations\" + tParent.Tag + @"\" + trContextMenu.SelectedNode.Tag)
                 : Registry.ClassesRoot.CreateSubKey(tParent.Tag.ToString() + @"\" + this.trContextMenu.SelectedNode.Tag.ToString());
 
             if (rk != null)
