@@ -248,24 +248,24 @@ namespace ContextMenuTuner
         // Read context menu settings for given tree node in tr.
         void ReadContextMenu(WinaeroControls.TreeNodeEx tr, bool ReadFromHKLM)
         {
-            RegistryKey Key = null;
+            RegistryKey shellKey = null;
 
             if (!ReadFromHKLM)
             {
-                Key = Registry.ClassesRoot.OpenSubKey(tr.Tag.ToString());
+                shellKey = Registry.ClassesRoot.OpenSubKey(tr.Tag.ToString());
             }
             else
-                Key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Classes\SystemFileAssociations\" + tr.Tag.ToString());
+                shellKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Classes\SystemFileAssociations\" + tr.Tag.ToString());
 
-            if (Key != null)
+            if (shellKey != null)
             {
-                foreach (string ks in Key.GetSubKeyNames())
+                foreach (string ks in shellKey.GetSubKeyNames())
                 {
                     // A subkey that cannot be opened or read is skipped, and the rest are still
                     // listed.
                     try
                     {
-                        RegistryKey key = Key.OpenSubKey(ks);
+                        RegistryKey key = shellKey.OpenSubKey(ks);
                         object CM = key.GetValue("CommandManager", "");
 
                         // Only verbs carrying this application's CommandManager marker are listed.
@@ -322,7 +322,7 @@ namespace ContextMenuTuner
                     catch { }
                 }
 
-                Key.Close();
+                shellKey.Close();
             }
         }
 
@@ -459,9 +459,9 @@ namespace ContextMenuTuner
 
             //--
 
-            bool isDefExt = !new TreeNode[] { AllFilesTreeNode, FoldersTreeNode, DesktopTreeNode }.Contains(tParent);
+            bool isExtension = !new TreeNode[] { AllFilesTreeNode, FoldersTreeNode, DesktopTreeNode }.Contains(tParent);
 
-            var rk = isDefExt
+            var rk = isExtension
                 ? Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Classes\SystemFileAssociations\" + tParent.Tag + @"\" + trContextMenu.SelectedNode.Tag)
                 : Registry.ClassesRoot.OpenSubKey(tParent.Tag + @"\" + this.trContextMenu.SelectedNode.Tag);
 
@@ -543,8 +543,8 @@ namespace ContextMenuTuner
 
             //--
 
-            bool isDefExt = !new TreeNode[] { AllFilesTreeNode, FoldersTreeNode, DesktopTreeNode }.Contains(tParent);
-            RegistryKey rk = isDefExt
+            bool isExtension = !new TreeNode[] { AllFilesTreeNode, FoldersTreeNode, DesktopTreeNode }.Contains(tParent);
+            RegistryKey rk = isExtension
                 ? Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Classes\SystemFileAssociations\" + tParent.Tag + @"\" + trContextMenu.SelectedNode.Tag)
                 : Registry.ClassesRoot.CreateSubKey(tParent.Tag.ToString() + @"\" + this.trContextMenu.SelectedNode.Tag.ToString());
 
